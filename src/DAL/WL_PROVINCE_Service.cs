@@ -1,0 +1,30 @@
+using System.Data;
+
+namespace WL.DAL
+{
+    /// <summary>
+    /// 数据访问类:WL_PROVINCE_Service
+    /// </summary>
+    public class WL_PROVINCE_Service
+    {
+        #region  BasicMethod
+
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public WL.Model.WL_PROVINCE GetModel(decimal ID)
+        {
+            return DbHelperSQLite.GetModel<WL.Model.WL_PROVINCE>("WL_PROVINCE", ID);
+        }
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public DataSet GetList(string strWhere)
+        {
+            return DbHelperSQLite.Select("WL_PROVINCE", strWhere);
+        }
+
+        #endregion  BasicMethod
+    }
+}
