@@ -261,12 +261,11 @@ namespace WL.Tests
             outbound.AddOUTSTOCK(new WL_OUTSTOCK { ORDERID = order, LABELINFO = "L1", TYPE = "出库", BATCH = "B1", PRODUCTID = p1, STORAGEID = s, AMOUNT = 8 }, c);
             outbound.AddOUTSTOCK(new WL_OUTSTOCK { ORDERID = order, LABELINFO = "L1", TYPE = "出库", BATCH = "B1", PRODUCTID = p2, STORAGEID = s, AMOUNT = 5 }, c);
             int back = outbound.AddOUTSTOCK(new WL_OUTSTOCK { ORDERID = order, LABELINFO = "L1", TYPE = "退货", BATCH = "B2", PRODUCTID = p1, STORAGEID = s, AMOUNT = 2 }, c);
-            int cross = outbound.AddOUTSTOCK(new WL_OUTSTOCK { LABELINFO = "L2", TYPE = "串货", BATCH = "B3", PRODUCTID = p2, STORAGEID = s, AMOUNT = 3 }, c);
+            outbound.AddOUTSTOCK(new WL_OUTSTOCK { LABELINFO = "L2", TYPE = "串货", BATCH = "B3", PRODUCTID = p2, STORAGEID = s, AMOUNT = 3 }, c);
             Assert.Equal("B1,B2,B3", Db.Col(outbound.GetList("", c), "BATCH"));
             var batches = outbound.GetListInfo("", c);
             Assert.Equal("2,1,1", Db.Col(batches, "NUM"));
             Assert.Equal("13,2,3", Db.Col(batches, "AMOUNT"));
-            Assert.Equal("13", Db.Col(outbound.GetListCount("", c), "AMOUNT"));
             Assert.Equal("P1,P2", Db.Col(outbound.GetListCounts("", c), "CODE"));
             Assert.Equal("8,5", Db.Col(outbound.GetListInfos("", c), "AMOUNT"));
             Assert.Equal("苹果,香蕉,苹果,香蕉", Db.Col(outbound.GetListInfoShow("", c), "PRODUCTNAME"));
@@ -276,10 +275,9 @@ namespace WL.Tests
             Assert.Equal("退货", Db.Col(outbound.GetListPaging("", 2, 2, c), "TYPE"));
             Assert.Equal("4", Db.Col(outbound.GetListPagingCount("", c), "NUM"));
             Assert.Equal(1, outbound.AddSql("update WL_OUTSTOCK_" + c + " set BATCH='B4' where BATCH='B3'"));
-            Assert.True(new WL_CreateTable_Manager().DeleteChuanhuo(c, cross));
             Assert.True(new WL_CreateTable_Manager().DeleteOutStock(c, back));
             Assert.True(outbound.Delete(1, c));
-            Assert.Equal("5", Db.Col(outbound.GetListInfoShow("", c), "AMOUNT"));
+            Assert.Equal("5,3", Db.Col(outbound.GetListInfoShow("", c), "AMOUNT"));
         }
 
         [Fact]

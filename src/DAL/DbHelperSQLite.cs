@@ -139,9 +139,9 @@ namespace WL.DAL
         /// <summary>
         /// 表 table 按 strWhere 过滤后的数据
         /// </summary>
-        public static DataSet Select(string table, string strWhere, params SqliteParameter[] cmdParms)
+        public static DataSet Select(string table, string strWhere)
         {
-            return Query(Filter("select * from " + table, strWhere), cmdParms);
+            return Query(Filter("select * from " + table, strWhere));
         }
 
         /// <summary>
