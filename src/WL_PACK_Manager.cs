@@ -79,9 +79,9 @@ namespace WL.BLL
             object objModel = WL.Common.DataCache.GetCache(CacheKey);
             if (objModel == null)
             {
+                objModel = dal.GetModel(ID, CompanyID);
                 try
                 {
-                    objModel = dal.GetModel(ID, CompanyID);
                     if (objModel != null)
                     {
                         int ModelCache = WL.Common.ConfigHelper.GetConfigInt("ModelCache");

@@ -75,9 +75,9 @@ namespace WL.BLL
             object objModel = WL.Common.DataCache.GetCache(CacheKey);
             if (objModel == null)
             {
+                objModel = dal.GetModel(ID, CompanyID);
                 try
                 {
-                    objModel = dal.GetModel(ID, CompanyID);
                     if (objModel != null)
                     {
                         int ModelCache = WL.Common.ConfigHelper.GetConfigInt("ModelCache");
@@ -100,7 +100,7 @@ namespace WL.BLL
         /// </summary>
         public DataSet GetAllList(string CompanyID)
         {
-            return GetList("");
+            return dal.GetList("", CompanyID);
         }
         #endregion  BasicMethod
 

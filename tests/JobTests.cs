@@ -88,6 +88,7 @@ namespace WL.Tests
             Assert.Equal(a + "," + b + "," + b, Db.Col(both, "COMPANYID"));
             Assert.Equal("张三,李四,王五", Db.Col(both, "NAME"));
             Assert.Equal("王五", Db.Col(entries.GetList("COMPANYID=" + b + " and POWERID=1"), "NAME"));
+            Assert.Equal("李四,王五", Db.Col(entries.GetAllList(b), "NAME"));
             WL_POWERINFO model = entries.GetModel(1, b);
             model.POWERID = 3;
             Assert.True(entries.Update(model, b));

@@ -1,3 +1,4 @@
+using Microsoft.Data.Sqlite;
 using WL.BLL;
 using WL.Model;
 using Xunit;
@@ -69,7 +70,7 @@ namespace WL.Tests
             Assert.Null(new WL_PROVINCE_Manager().GetModel(99));
             Assert.Null(new WL_ORDER_Manager().GetModel(99, c));
             Assert.Null(new WL_ORDER_Manager().GetModelByCache(99, c));
-            Assert.Null(new WL_ORDER_Manager().GetModelByCache(1, bare));
+            Assert.Throws<SqliteException>(() => new WL_ORDER_Manager().GetModelByCache(1, bare));
         }
     }
 }

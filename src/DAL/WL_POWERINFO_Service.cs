@@ -57,6 +57,14 @@ namespace WL.DAL
             return DbHelperSQLite.Companies("WL_POWERINFO", strWhere);
         }
 
+        /// <summary>
+        /// 获得数据列表(一个公司)
+        /// </summary>
+        public DataSet GetList(string strWhere, string CompanyID)
+        {
+            return DbHelperSQLite.Select("WL_POWERINFO_" + CompanyID, strWhere);
+        }
+
         #endregion  BasicMethod
     }
 }
