@@ -18,9 +18,6 @@ namespace WL.BLL
 
         #region  BasicMethod
 
-
-        #region BasicMethod
-
         /// <summary>
         /// 添加联合主键
         /// </summary>
@@ -102,9 +99,6 @@ namespace WL.BLL
         {
             return dal.GetList("", CompanyID);
         }
-        #endregion  BasicMethod
-
-
         #endregion  BasicMethod
     }
 }
