@@ -75,7 +75,7 @@ namespace WL.BLL
         public WL.Model.WL_PACK GetModelByCache(int ID,string CompanyID)
         {
             
-            string CacheKey = "WL_POWER_" + CompanyID + "_Model-" + ID;
+            string CacheKey = "WL_PACK_" + CompanyID + "_Model-" + ID;
             object objModel = WL.Common.DataCache.GetCache(CacheKey);
             if (objModel == null)
             {
