@@ -23,7 +23,7 @@ namespace WL.BLL
 
 
         /// <summary>
-        /// 删除相应的表
+        /// 删除入库包裹
         /// </summary>
         public bool DeleteInPack(string TableName, int ID)
         {
@@ -31,7 +31,7 @@ namespace WL.BLL
         }
 
         /// <summary>
-        /// 删除相应的表
+        /// 删除出库
         /// </summary>
         public bool DeleteOutStock(string TableName, int ID)
         {
@@ -39,7 +39,7 @@ namespace WL.BLL
         }
 
         /// <summary>
-        /// 删除相应的表
+        /// 删除串货
         /// </summary>
         public bool DeleteChuanhuo(string TableName, int ID)
         {

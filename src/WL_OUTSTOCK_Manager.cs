@@ -109,7 +109,7 @@ namespace WL.BLL
         }
 
         /// <summary>
-        /// 出库查询
+        /// 退货查询
         /// </summary>
         /// <param name="strWhere"></param>
         /// <param name="CompanyID"></param>
