@@ -63,7 +63,7 @@ namespace WL.Tests
         }
 
         [Fact]
-        public void MissingRowsGiveNull()
+        public void MissingRowsGiveNullMissingTablesThrow()
         {
             string c = Db.Company();
             string bare = new WL_COMPANY_Manager().Add(new WL_COMPANY { NAME = "无表" }).ToString();
